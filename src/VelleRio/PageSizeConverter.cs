@@ -1,5 +1,6 @@
 using System;
-using VelleRio.Drawing;
+using PdfSharp;
+using PdfSharp.Drawing;
 
 namespace VelleRio
 {
