@@ -73,7 +73,8 @@ namespace PDF_Splitter_and_Protector
                         }
                         regMachine.Flush();
                     }
-                    if (regMachine.GetValue("activatemain", "").ToString() != GlobalData.activatemain)
+                    // GetActivation gives an empty code when it fails: that never registers the program.
+                    if (GlobalData.activatemain == "" || regMachine.GetValue("activatemain", "").ToString() != GlobalData.activatemain)
                     {
                         regMachine.SetValue("activatemain", "");
                         regMachine.SetValue("apptype", GetRegType.trialType);
