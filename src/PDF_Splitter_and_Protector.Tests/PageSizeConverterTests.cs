@@ -1,0 +1,19 @@
+using System;
+using PdfSharp;
+using Xunit;
+
+namespace PDF_Splitter_and_Protector.Tests
+{
+	public class PageSizeConverterTests
+	{
+		[Fact]
+		public void ConvertsKnownSizesAndRefusesOthers()
+		{
+			Assert.Equal(595, VelleRio.PageSizeConverter.ToSize(PageSize.A4).Width);
+			Assert.Equal(842, VelleRio.PageSizeConverter.ToSize(PageSize.A4).Height);
+			Assert.Equal(612, VelleRio.PageSizeConverter.ToSize(PageSize.Letter).Width);
+			Assert.Equal(792, VelleRio.PageSizeConverter.ToSize(PageSize.Letter).Height);
+			Assert.Throws<ArgumentException>(() => VelleRio.PageSizeConverter.ToSize((PageSize)(-1)));
+		}
+	}
+}
