@@ -43,15 +43,18 @@ namespace PDF_Splitter_and_Protector
 
         internal static void StartURL(string url)
         {
-            try
+            Thread urlThread = new Thread(() =>
             {
-                Thread urlThread = new Thread(() => Process.Start(url));
-                urlThread.Start();
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Could Not Open", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-            }
+                try
+                {
+                    Process.Start(url);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Could Not Open", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+            });
+            urlThread.Start();
         }
     }
 }
