@@ -88,5 +88,19 @@ namespace PDF_Splitter_and_Protector.Tests
 				Assert.False(WaitPanelVisible(trial));
 			}
 		}
+	
+
+		[Fact]
+		public void BuyThatCannotOpenThePageShowsWhyAndKeepsTheWindow()
+		{
+			using (Trial trial = new Trial())
+			{
+				trial.Show();
+				var shown = User.ReadMessages(trial.btn_buy.PerformClick);
+
+				Assert.StartsWith("Could Not Open:", shown.Single());
+				Assert.True(trial.Visible);
+			}
+		}
 	}
 }
