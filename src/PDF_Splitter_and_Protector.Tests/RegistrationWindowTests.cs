@@ -28,7 +28,6 @@ namespace PDF_Splitter_and_Protector.Tests
 				Assert.False(PrerequisiteClass.CheckforRegistered());
 			}
 		}
-	
 
 		static Trial OpenRequestPanel()
 		{
@@ -88,7 +87,6 @@ namespace PDF_Splitter_and_Protector.Tests
 				Assert.False(WaitPanelVisible(trial));
 			}
 		}
-	
 
 		[Fact]
 		public void BuyThatCannotOpenThePageShowsWhyAndKeepsTheWindow()
