@@ -27,29 +27,42 @@ namespace PDF_Splitter_and_Protector.Tests
 
 		/// <summary>
 		/// Runs the action and reads and closes each message box that shows meanwhile, on any
-		/// thread, until <paramref name="expected"/> have shown. Returns them as "caption: text".
+		/// thread, until <paramref name="expected"/> have shown and all are gone. Returns them
+		/// as "caption: text".
 		/// </summary>
 		internal static List<string> ReadMessages(Action action, int expected = 1)
 		{
 			var shown = new List<string>();
-			var closed = new HashSet<Form>();
+			var seen = new HashSet<Form>();
 			var timer = new System.Windows.Forms.Timer { Interval = 50 };
 			timer.Tick += delegate
 			{
-				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && closed.Add(f)).ToList())
+				foreach (Form box in OpenMessageBoxes())
 				{
 					// Mono draws the message box's text itself and keeps it in this field.
-					object text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-					lock (shown) shown.Add(box.Text + ": " + text);
-					box.BeginInvoke(new Action(box.Close));
+					if (seen.Add(box))
+						shown.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+					// A close that comes before the box's thread runs it is lost: it is asked for again until the box is gone.
+					try { box.BeginInvoke(new Action(box.Close)); }
+					catch (InvalidOperationException) { }
 				}
 			};
 			timer.Start();
 			action();
-			for (DateTime until = DateTime.Now.AddSeconds(30); shown.Count < expected && DateTime.Now < until; Thread.Sleep(20))
+			for (DateTime until = DateTime.Now.AddSeconds(30); (shown.Count < expected || OpenMessageBoxes().Count > 0) && DateTime.Now < until; Thread.Sleep(20))
 				Application.DoEvents();
 			timer.Dispose();
 			return shown;
+		}
+
+		static List<Form> OpenMessageBoxes()
+		{
+			while (true)
+			{
+				// Another thread may open or close a window while the list is read: then it is read again.
+				try { return Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList(); }
+				catch (InvalidOperationException) { }
+			}
 		}
 	}
 }
