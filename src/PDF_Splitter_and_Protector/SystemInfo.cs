@@ -29,8 +29,9 @@ namespace PDF_Splitter_and_Protector
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT " + property + " FROM " + wmiClass);
             foreach (ManagementObject item in searcher.Get())
             {
-                if (item[property] != null && item[property].ToString().Trim() != "")
-                    return item[property].ToString();
+                string value = (item[property] ?? "").ToString();
+                if (value.Trim() != "")
+                    return value;
             }
             return "";
         }

@@ -44,8 +44,9 @@ namespace System.Management
                 foreach (string disk in Directory.GetDirectories("/sys/block"))
                 {
                     string file = Path.Combine(disk, "serial");
-                    if (File.Exists(file) && File.ReadAllText(file).Trim() != "")
-                        items.Add(new ManagementObject("SerialNumber", File.ReadAllText(file).Trim()));
+                    string serial = File.Exists(file) ? File.ReadAllText(file).Trim() : "";
+                    if (serial != "")
+                        items.Add(new ManagementObject("SerialNumber", serial));
                 }
             }
             else if (query.EndsWith(" Win32_Processor", StringComparison.OrdinalIgnoreCase))
