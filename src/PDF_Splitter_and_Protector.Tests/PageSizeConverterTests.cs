@@ -1,5 +1,6 @@
 using System;
 using PdfSharp;
+using PdfSharp.Drawing;
 using Xunit;
 
 namespace PDF_Splitter_and_Protector.Tests
@@ -13,6 +14,7 @@ namespace PDF_Splitter_and_Protector.Tests
 			Assert.Equal(842, VelleRio.PageSizeConverter.ToSize(PageSize.A4).Height);
 			Assert.Equal(612, VelleRio.PageSizeConverter.ToSize(PageSize.Letter).Width);
 			Assert.Equal(792, VelleRio.PageSizeConverter.ToSize(PageSize.Letter).Height);
+			Assert.Equal(new XSize(1417, 2004), VelleRio.PageSizeConverter.ToSize(PageSize.B2));
 			Assert.Throws<ArgumentException>(() => VelleRio.PageSizeConverter.ToSize((PageSize)(-1)));
 		}
 	}

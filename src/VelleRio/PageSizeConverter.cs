@@ -26,7 +26,7 @@ namespace VelleRio
 
         case PageSize.B0: return new XSize(2835, 4008);
         case PageSize.B1: return new XSize(2004, 2835);
-        case PageSize.B2: return new XSize(4252, 1417);
+        case PageSize.B2: return new XSize(1417, 2004);
         case PageSize.B3: return new XSize(1001, 1417);
         case PageSize.B4: return new XSize(729, 1032);
         case PageSize.B5: return new XSize(516, 729);
