@@ -22,7 +22,7 @@ namespace VelleRio
         case PageSize.RA2: return new XSize(1219, 1729);
         case PageSize.RA3: return new XSize(865, 1219);
         case PageSize.RA4: return new XSize(609, 865);
-        case PageSize.RA5: return new XSize(343, 609);
+        case PageSize.RA5: return new XSize(433, 609);
 
         case PageSize.B0: return new XSize(2835, 4008);
         case PageSize.B1: return new XSize(2004, 2835);
@@ -34,7 +34,7 @@ namespace VelleRio
         case PageSize.Quarto: return new XSize(576, 720);
         case PageSize.Foolscap: return new XSize(576, 936);
         case PageSize.Executive: return new XSize(540, 720);
-        case PageSize.GovernmentLetter: return new XSize(756, 576);
+        case PageSize.GovernmentLetter: return new XSize(576, 756);
         case PageSize.Letter: return new XSize(612, 792);
         case PageSize.Legal: return new XSize(612, 1008);
 
