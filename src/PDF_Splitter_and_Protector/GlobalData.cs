@@ -35,10 +35,12 @@ namespace PDF_Splitter_and_Protector
         internal static string GetGOTDstring()
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(gotdurl);
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            StreamReader reader = new StreamReader(response.GetResponseStream());
-            string content = reader.ReadToEnd();
-            return content;
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+            {
+                string content = reader.ReadToEnd();
+                return content;
+            }
         }
 
         internal static void StartURL(string url)
