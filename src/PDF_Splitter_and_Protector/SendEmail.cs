@@ -6,10 +6,9 @@ namespace PDF_Splitter_and_Protector
 {
     class SendEmail
     {
-        internal static void Send(string clientemail, string customerid,object GrpBox)
+        internal static void Send(string clientemail, string customerid, GroupBox grpSend)
         {
             Control.CheckForIllegalCrossThreadCalls = false;
-            GroupBox grpSend = (GroupBox)GrpBox;
             try
             {
                 MailAddress fromAddress = new MailAddress("activation.requests@mail.example", "ActivationKey Request");
