@@ -34,12 +34,11 @@ namespace PDF_Splitter_and_Protector
 
         internal static string GetGOTDstring()
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(gotdurl);
-            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            WebRequest request = WebRequest.Create(gotdurl);
+            using (WebResponse response = request.GetResponse())
             using (StreamReader reader = new StreamReader(response.GetResponseStream()))
             {
-                string content = reader.ReadToEnd();
-                return content;
+                return reader.ReadToEnd();
             }
         }
 
