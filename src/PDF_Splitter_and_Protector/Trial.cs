@@ -40,7 +40,7 @@ namespace PDF_Splitter_and_Protector
 		private Label lbl_notbought;
 		private GroupBox groupBox1;
 		private GroupBox gbSendingMail;
-		private Label lblProtecterWait;
+		private Label lblSendingMailWait;
 		private PictureBox pictureBox5;
 		protected override void Dispose(bool disposing)
 		{
@@ -56,7 +56,7 @@ namespace PDF_Splitter_and_Protector
 			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(Trial));
 			this.gb_activatemode = new System.Windows.Forms.GroupBox();
 			this.gbSendingMail = new System.Windows.Forms.GroupBox();
-			this.lblProtecterWait = new System.Windows.Forms.Label();
+			this.lblSendingMailWait = new System.Windows.Forms.Label();
 			this.pictureBox5 = new System.Windows.Forms.PictureBox();
 			this.lbl_activationmode_msg = new System.Windows.Forms.Label();
 			this.lbl_close_gb_getactivatemode = new System.Windows.Forms.Label();
@@ -115,7 +115,7 @@ namespace PDF_Splitter_and_Protector
 			this.gb_activatemode.TabStop = false;
 			this.gb_activatemode.Text = "Professional Software Activation Mode";
 			this.gb_activatemode.Visible = false;
-			this.gbSendingMail.Controls.Add(this.lblProtecterWait);
+			this.gbSendingMail.Controls.Add(this.lblSendingMailWait);
 			this.gbSendingMail.Controls.Add(this.pictureBox5);
 			this.gbSendingMail.Location = new System.Drawing.Point(138, 49);
 			this.gbSendingMail.Name = "gbSendingMail";
@@ -124,13 +124,13 @@ namespace PDF_Splitter_and_Protector
 			this.gbSendingMail.TabStop = false;
 			this.gbSendingMail.Text = "Please Wait...";
 			this.gbSendingMail.Visible = false;
-			this.lblProtecterWait.AutoSize = true;
-			this.lblProtecterWait.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-			this.lblProtecterWait.Location = new System.Drawing.Point(70, 22);
-			this.lblProtecterWait.Name = "lblProtecterWait";
-			this.lblProtecterWait.Size = new System.Drawing.Size(168, 26);
-			this.lblProtecterWait.TabIndex = 1;
-			this.lblProtecterWait.Text = "Sending ActivationKey Code \r\nRequest";
+			this.lblSendingMailWait.AutoSize = true;
+			this.lblSendingMailWait.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+			this.lblSendingMailWait.Location = new System.Drawing.Point(70, 22);
+			this.lblSendingMailWait.Name = "lblSendingMailWait";
+			this.lblSendingMailWait.Size = new System.Drawing.Size(168, 26);
+			this.lblSendingMailWait.TabIndex = 1;
+			this.lblSendingMailWait.Text = "Sending ActivationKey Code \r\nRequest";
 			this.pictureBox5.Image = PDF_Splitter_and_Protector.Properties.Resources.loading2;
 			this.pictureBox5.Location = new System.Drawing.Point(6, 15);
 			this.pictureBox5.Name = "pictureBox5";
